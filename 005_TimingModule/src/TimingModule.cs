@@ -1,0 +1,73 @@
+using System;
+using System.Web;
+using System.Collections;
+
+
+namespace TimingModule
+{
+   public interface ITimerModule
+   {
+      TimeSpan GetAverageLengthOfRequest();
+   }
+
+
+   public class Timer : IHttpModule, ITimerModule
+   {
+      /// <summary>
+      /// Holds boxed TimeSpan values, one per finished request; it is never cleared.
+      /// </summary>
+      protected ArrayList _alRequestDurations = new ArrayList();
+
+      public Timer()
+      {
+      }
+
+      public void Init (HttpApplication httpApp)
+      {
+         httpApp.BeginRequest += new EventHandler(OnBeginRequest);
+         httpApp.EndRequest += new EventHandler(OnEndRequest);
+      }
+
+      public void Dispose() {}
+
+      public void OnBeginRequest (Object o, EventArgs ea)
+      {
+         DateTime dateTimeBeginRequest = DateTime.Now;
+         HttpContext ctx = HttpContext.Current;
+         ctx.Items["dateTimeBeginRequest"] = dateTimeBeginRequest;
+      }
+
+      public void OnEndRequest (object o, EventArgs ea)
+      {
+         DateTime dateTimeEndRequest = DateTime.Now;
+         HttpContext ctx = HttpContext.Current;
+         // The cast unboxes the value stored by OnBeginRequest; if BeginRequest did not run for
+         // this request, the entry is null and the cast throws.
+         DateTime dateTimeBeginRequest = (DateTime) ctx.Items["dateTimeBeginRequest"];
+         TimeSpan timeSpanRequestDuration = dateTimeEndRequest - dateTimeBeginRequest;
+
+
+         // Duration() makes the printed value non-negative even if the clock moved back between
+         // the two readings.
+         ctx.Response.Write("<b> Aus TimingModule: Anforderungsdauer "
+                            + timeSpanRequestDuration.Duration().ToString() + "</b></br>");
+         _alRequestDurations.Add(timeSpanRequestDuration);
+      }
+
+      public TimeSpan GetAverageLengthOfRequest()
+      {
+         // compute the average length of a request
+         long lAllRequestTicks = 0;
+         foreach (TimeSpan aRequestDuration in _alRequestDurations)
+            lAllRequestTicks += aRequestDuration.Ticks;
+         // With no recorded requests, return zero instead of dividing by zero.
+         if (_alRequestDurations.Count == 0)
+            return TimeSpan.Zero;
+         // Integer division truncates: durations of 3 and 4 ticks average to 3 ticks.
+         long lAverageRequestTicks = lAllRequestTicks / _alRequestDurations.Count;
+         TimeSpan timeSpanAverage = new TimeSpan(lAverageRequestTicks);
+         return timeSpanAverage;
+      }
+
+   }
+}
