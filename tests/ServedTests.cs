@@ -1,8 +1,13 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Net;
+using System.Text;
 using System.Threading;
+using System.Threading.Tasks;
+using System.Xml.Linq;
 using Xunit;
 
 /// <summary>Runs the project's start command on a folder and port; Dispose stops it by its id.</summary>
@@ -69,6 +74,42 @@ public class ServedTests
             Assert.StartsWith(stored, site.Get("HandlerWithSessionState.ashx", cookies));
             Assert.NotNull(cookies.GetCookies(new Uri(site.Address))["ASP.NET_SessionId"]);
             Assert.StartsWith(stored, site.Get("HandlerWithSessionState.ashx", cookies));
+        }
+    }
+
+    [Fact]
+    public async Task ConsumeWebServiceGetsAddsAndListsQuotesAndGetsOneAsynchronously()
+    {
+        string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ConsumeWebService.exe");
+        Uri endpoint = new Uri(XDocument.Load(exe + ".config").Descendants("endpoint").Single().Attribute("address").Value);
+        using (new Served("stubs/QuoteServer", endpoint.Port))
+        {
+            ProcessStartInfo info = new ProcessStartInfo("mono", exe) { UseShellExecute = false,
+                RedirectStandardInput = true, RedirectStandardOutput = true, StandardOutputEncoding = Encoding.UTF8 };
+            info.EnvironmentVariables["LANG"] = "C.UTF-8";
+            Process program = Process.Start(info);
+            List<string> lines = new List<string>();
+            Task<bool> callback = Task.Run(() => {
+                for (string line; (line = program.StandardOutput.ReadLine()) != null; )
+                {
+                    lines.Add(line);
+                    if (line.StartsWith(" Urheber:") && lines[lines.Count - 2].StartsWith("Dies ist der Rückruf"))
+                        return true;
+                }
+                return false;
+            });
+            bool called = await Task.WhenAny(callback, Task.Delay(60000)) == callback && await callback;
+            if (called)
+                program.StandardInput.WriteLine();
+            else if (!program.HasExited)
+                program.Kill();
+            program.WaitForExit();
+            string output = string.Join("\n", lines);
+
+            Assert.True(called, output);
+            Assert.Equal(10, lines.TakeWhile(l => !l.StartsWith("Zitat hinzufügen")).Count(l => l.StartsWith("Zitat: ")));
+            Assert.Contains("256K RAM sollten ausreichen Gates Bill", lines.SkipWhile(l => !l.StartsWith("Zitat hinzugefügt")));
+            Assert.Matches("Dies ist der Rückruf für GetAQuoteZitat: \\S", output);
         }
     }
 }
