@@ -29,6 +29,7 @@ sealed class Served : IDisposable
             try { Get(""); return; }
             catch (WebException e) when (e.Response != null && ((HttpWebResponse)e.Response).StatusCode != HttpStatusCode.BadGateway) { return; }
             catch (WebException) when (tries < 120) { Thread.Sleep(500); }
+            catch { Dispose(); throw; }
         }
     }
 
