@@ -27,6 +27,22 @@ public class LibraryTests
     }
 
     [Fact]
+    public void TimerLeavesAResponseOtherThanHtmlAsItIs()
+    {
+        StringWriter output = new StringWriter();
+        HttpContext.Current = new HttpContext(new HttpRequest("", "http://localhost/", ""), new HttpResponse(output));
+        TimingModule.Timer timer = new TimingModule.Timer();
+        timer.OnBeginRequest(null, EventArgs.Empty);
+        HttpContext.Current.Response.ContentType = "application/json";
+        HttpContext.Current.Response.Write("{}");
+        timer.OnEndRequest(null, EventArgs.Empty);
+        HttpContext.Current.Response.Flush();
+        HttpContext.Current = null;
+
+        Assert.Equal("{}", output.ToString());
+    }
+
+    [Fact]
     public void HandlerKeepsAndWritesTheValueAlreadyInTheSession()
     {
         StringWriter output = new StringWriter();

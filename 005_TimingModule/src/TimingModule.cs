@@ -48,9 +48,10 @@ namespace TimingModule
 
 
          // Duration() makes the printed value non-negative even if the clock moved back between
-         // the two readings.
-         ctx.Response.Write("<b> Aus TimingModule: Anforderungsdauer "
-                            + timeSpanRequestDuration.Duration().ToString() + "</b></br>");
+         // the two readings. Only an HTML page takes the line; other content stays as it is.
+         if (ctx.Response.ContentType == "text/html")
+            ctx.Response.Write("<b> Aus TimingModule: Anforderungsdauer "
+                               + timeSpanRequestDuration.Duration().ToString() + "</b></br>");
          _alRequestDurations.Add(timeSpanRequestDuration);
       }
 
