@@ -15,7 +15,10 @@ public class LibraryTests
         public RecordedTimer(params long[] durationTicks)
         {
             foreach (long ticks in durationTicks)
-                _alRequestDurations.Add(new TimeSpan(ticks));
+            {
+                _lAllRequestTicks += ticks;
+                _lRequestCount++;
+            }
         }
     }
 

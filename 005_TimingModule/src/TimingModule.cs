@@ -14,9 +14,10 @@ namespace TimingModule
    public class Timer : IHttpModule, ITimerModule
    {
       /// <summary>
-      /// Holds boxed TimeSpan values, one per finished request; it is never cleared.
+      /// The summed durations of all finished requests, in ticks, and how many they are.
       /// </summary>
-      protected ArrayList _alRequestDurations = new ArrayList();
+      protected long _lAllRequestTicks;
+      protected long _lRequestCount;
 
       public Timer()
       {
@@ -52,20 +53,18 @@ namespace TimingModule
          if (ctx.Response.ContentType == "text/html")
             ctx.Response.Write("<b> Aus TimingModule: Anforderungsdauer "
                                + timeSpanRequestDuration.Duration().ToString() + "</b></br>");
-         _alRequestDurations.Add(timeSpanRequestDuration);
+         _lAllRequestTicks += timeSpanRequestDuration.Ticks;
+         _lRequestCount++;
       }
 
       public TimeSpan GetAverageLengthOfRequest()
       {
          // compute the average length of a request
-         long lAllRequestTicks = 0;
-         foreach (TimeSpan aRequestDuration in _alRequestDurations)
-            lAllRequestTicks += aRequestDuration.Ticks;
          // With no recorded requests, return zero instead of dividing by zero.
-         if (_alRequestDurations.Count == 0)
+         if (_lRequestCount == 0)
             return TimeSpan.Zero;
          // Integer division truncates: durations of 3 and 4 ticks average to 3 ticks.
-         long lAverageRequestTicks = lAllRequestTicks / _alRequestDurations.Count;
+         long lAverageRequestTicks = _lAllRequestTicks / _lRequestCount;
          TimeSpan timeSpanAverage = new TimeSpan(lAverageRequestTicks);
          return timeSpanAverage;
       }
