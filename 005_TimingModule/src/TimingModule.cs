@@ -64,8 +64,7 @@ namespace TimingModule
             return TimeSpan.Zero;
          // Integer division truncates: durations of 3 and 4 ticks average to 3 ticks.
          long lAverageRequestTicks = _lAllRequestTicks / _lRequestCount;
-         TimeSpan timeSpanAverage = new TimeSpan(lAverageRequestTicks);
-         return timeSpanAverage;
+         return new TimeSpan(lAverageRequestTicks);
       }
 
    }
